@@ -6,35 +6,34 @@ using Xunit;
 
 public class MenuTests
 {
-	public MenuTests ()
-	{
-		Engine.levels["loader"] = () => new GameObject("loader").AddComponent<MenuLoader>();
-		Engine.levels["menu"] = () => new GameObject("menu").AddComponent<sysmenu>();
-		Engine.levels["game"] = () => new GameObject("game").AddComponent<sysmenu>();
-	}
-
 	[Fact]
 	public void FirstLevelForwardsToMenu ()
 	{
-		Engine.Boot("loader");
-		Engine.Frame();
+		Program.Boot();
 		Assert.Equal("menu", Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void EscapeGoesBackFromGameAndQuitsElsewhere ()
 	{
-		Engine.Boot("game");
-		Engine.Frame();
+		Program.Boot();
+		Program.Command("load game");
+		Program.Command("wait 0.1");
 		Assert.Equal("game", Application.loadedLevelName);
-		Engine.PressKey(KeyCode.Escape);
-		Engine.Frame();
+		Program.Command("esc");
 		Assert.Equal("menu", Application.loadedLevelName);
+		Program.Command("wait 0.1");
 		Assert.False(Engine.hasQuit);
-		Engine.Frame();
-		Assert.False(Engine.hasQuit);
-		Engine.PressKey(KeyCode.Escape);
-		Engine.Frame();
+		Program.Command("esc");
 		Assert.True(Engine.hasQuit);
+	}
+
+	[Fact]
+	public void UnknownCommandsAndAbsentButtonsAreAnswered ()
+	{
+		Program.Boot();
+		Assert.StartsWith("unknown command", Program.Command("jump"));
+		Assert.Equal("Drum1 is not in this level\n", Program.Command("Drum1"));
+		Assert.Equal("menu", Application.loadedLevelName);
 	}
 }
