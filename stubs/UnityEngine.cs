@@ -162,16 +162,10 @@ namespace UnityEngine
 		internal static HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		static HashSet<KeyCode> keysPressed = new HashSet<KeyCode>();
 
-		public static double time
-		{
-			get { return frameCount / (double)framesPerSecond; }
-		}
-
 		/// <summary>Starts a new run in the given level.</summary>
 		public static void Boot (string firstLevel)
 		{
 			hasQuit = false;
-			pendingLevel = null;
 			keysPressed.Clear();
 			Load(firstLevel);
 		}
